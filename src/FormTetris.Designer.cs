@@ -119,6 +119,7 @@ namespace Tetris
             this.dgvGioco.RowsDefaultCellStyle = dataGridViewCellStyle1;
             this.dgvGioco.Size = new System.Drawing.Size(450, 659);
             this.dgvGioco.TabIndex = 6;
+            this.dgvGioco.CellStyleChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_CellStyleChanged);
             // 
             // dgvProssimaFigura
             // 
@@ -138,6 +139,7 @@ namespace Tetris
             this.dgvProssimaFigura.RowsDefaultCellStyle = dataGridViewCellStyle2;
             this.dgvProssimaFigura.Size = new System.Drawing.Size(154, 154);
             this.dgvProssimaFigura.TabIndex = 7;
+            this.dgvProssimaFigura.CellStyleChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_CellStyleChanged);
             // 
             // label1
             // 

@@ -293,7 +293,7 @@ namespace Tetris
                                         }
                                         break;
                                     case 3:
-                                        if (x < MaxColonne - 2 && Matrice[y, x + 3] == 0) //Movimento a destra verso prima cella libera
+                                        if (x < MaxColonne - 3 && Matrice[y, x + 3] == 0) //Movimento a destra verso prima cella libera
                                         {
                                             Movimento = false;
                                             Figura0Movimento(x, y); //Cancellazione Figura0 Posizione Iniziale
@@ -524,8 +524,8 @@ namespace Tetris
                                         {
                                             // If the column to the right is occupied, the rotation
                                             // still goes ahead but shifts the piece one column
-                                            // left to avoid it.
-                                            if (Matrice[y - 3, x + 2] == 1 || Matrice[y - 2, x + 2] == 1 || Matrice[y - 1, x + 2] == 1)
+                                            // left to avoid it; at x == 0 there is no room to shift.
+                                            if (x > 0 && (Matrice[y - 3, x + 2] == 1 || Matrice[y - 2, x + 2] == 1 || Matrice[y - 1, x + 2] == 1))
                                             {
                                                 tmr.Stop();
                                                 Rotazione = false;
@@ -570,7 +570,7 @@ namespace Tetris
                                         // column 0.
                                         if (x + 1 != 0)
                                         {
-                                            if (Matrice[y - 5, x] == 1 || Matrice[y - 4, x] == 1 || Matrice[y - 3, x] == 1)
+                                            if (x < MaxColonne - 3 && (Matrice[y - 5, x] == 1 || Matrice[y - 4, x] == 1 || Matrice[y - 3, x] == 1))
                                             {
                                                 tmr.Stop();
                                                 Rotazione = false;
@@ -666,7 +666,7 @@ namespace Tetris
                                 switch (Rot)
                                 {
                                     case 0:
-                                        if (Matrice[y + 1, x + 1] == 0)
+                                        if (Matrice[y, x + 1] == 0)
                                         {
                                             tmr.Stop();
                                             Rotazione = false;
@@ -680,7 +680,7 @@ namespace Tetris
                                         // would need column 10, so it shifts left.
                                         if (x != 8)
                                         {
-                                            if (Matrice[y - 1, x + 2] == 1 || Matrice[y, x + 2] == 1 || Matrice[y + 1, x + 2] == 1)
+                                            if (x > 0 && (Matrice[y - 3, x + 2] == 1 || Matrice[y - 2, x + 2] == 1 || Matrice[y - 1, x + 2] == 1))
                                             {
                                                 tmr.Stop();
                                                 Rotazione = false;
@@ -728,7 +728,7 @@ namespace Tetris
                                         // orientation.
                                         if (x + 1 != 0)
                                         {
-                                            if (Matrice[y - 3, x] == 1 || Matrice[y - 2, x] == 1 || Matrice[y - 1, x] == 1)
+                                            if (x < MaxColonne - 3 && (Matrice[y - 3, x] == 1 || Matrice[y - 2, x] == 1 || Matrice[y - 1, x] == 1))
                                             {
                                                 tmr.Stop();
                                                 Rotazione = false;
@@ -783,7 +783,7 @@ namespace Tetris
                                                 x--; //Traslazione a sinistra
                                                 y--; //Traslazione posizione y
                                             }
-                                            else if (Matrice[y - 1, x + 1] == 1 || Matrice[y - 2, x + 1] == 1 || Matrice[y - 3, x + 1] == 1)
+                                            else if (x > 1 && (Matrice[y - 1, x + 1] == 1 || Matrice[y - 2, x + 1] == 1 || Matrice[y - 3, x + 1] == 1))
                                             {
                                                 tmr.Stop();
                                                 Rotazione = false;
@@ -838,7 +838,7 @@ namespace Tetris
                                                 x--; //Traslazione a sinistra
                                                 y--; //Traslazione posizione y
                                             }
-                                            else if (Matrice[y - 1, x + 1] == 1 || Matrice[y - 2, x + 1] == 1 || Matrice[y - 3, x + 1] == 1)
+                                            else if (x > 1 && (Matrice[y - 1, x + 1] == 1 || Matrice[y - 2, x + 1] == 1 || Matrice[y - 3, x + 1] == 1))
                                             {
                                                 tmr.Stop();
                                                 Rotazione = false;
@@ -1366,7 +1366,8 @@ namespace Tetris
             {
                 tmrNumeri.Stop();
                 Movimento = true;
-                Rotazione = true;
+                Rotazione = false;
+                tmrRotazione.Start();
                 Tempo = 0;
                 Score = 0;
                 Rot = 0;
@@ -1473,6 +1474,12 @@ namespace Tetris
             DGV.Rows.Add(MaxRighe);
             for (int i = 0; i < MaxRighe; i++)
                 DGV.Rows[i].Height = 41;
+        }
+
+        //Ridisegno della cella con il nuovo colore: Mono non la ridisegna da solo
+        private void dgv_CellStyleChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            ((DataGridView)sender).InvalidateCell(e.ColumnIndex, e.RowIndex);
         }
 
         //DataGridView Prossima Figura
@@ -1587,6 +1594,7 @@ namespace Tetris
             tmrMovimento.Start();
             Rot = 0;
             Rotazione = false;
+            tmrRotazione.Stop();
             tmrRotazione.Start();
             // x is drawn from 1 to 7, so a three-wide shape still fits, with x + 2 at most 9.
             x = CoordinataX.Next(1,8); //Riposizionamento x di Figura principale in alto
