@@ -484,7 +484,7 @@ namespace Tetris
                     break;
                 //Modifiche Rotazione con controlli pavimento e celle
                 case 'R':
-                    if (y < MaxRighe && Rotazione)
+                    if (y > 3 && y < MaxRighe && Rotazione)
                     {
                         // Rot is left at 4 after the fourth rotation and only wrapped here. Until
                         // the next R press, the default branches elsewhere draw and test it as

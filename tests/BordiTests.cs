@@ -16,6 +16,7 @@ namespace Tetris.Tests
         [InlineData(3, 2, 1, 8, Keys.R, 6, 2)]
         [InlineData(0, 3, 7, 10, Keys.R, 6, 7)] //Colonna 7 occupata con x = 7
         [InlineData(2, 3, 7, 10, Keys.R, 8, 7)]
+        [InlineData(3, 1, 4, 3, Keys.R, 0, 0)] //R alla riga di nascita
         public void TastoPoiTick_RestaNellaGriglia(int figura, int rot, int x, int y, Keys tasto, int riga, int colonna)
         {
             using (var f = Gioco.Avvia())
@@ -47,6 +48,7 @@ namespace Tetris.Tests
                 f.Tasto(Keys.R);
                 Assert.Equal(0, f.Campo<int>("Rot"));
                 f.Tick("tmrRotazione");
+                f.Tick("tmr");
                 f.Tasto(Keys.R);
                 Assert.Equal(1, f.Campo<int>("Rot"));
             }
