@@ -1564,6 +1564,7 @@ namespace Tetris
                     // pass add 200.
                     Punteggio = Punteggio + 100; //Punteggio + 100
                     lblScore.Text = Punteggio.ToString();
+                    Riga++; //Stessa riga di nuovo: ora ci sta la riga scesa
                 }
                 Controllo = true;
             }
